@@ -99,6 +99,29 @@ namespace WTCommScl_OCX
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) objTemp;
 		}
 		
+		event WTCommScl_OCX.__WTCommScl_OnScaleCommEventHandler WTCommScl_OCX.__WTCommScl_Event.OnScaleComm
+		{
+			add { add_OnScaleComm(value); }
+			remove { remove_OnScaleComm(value); }
+		}
+		
+		public void Finalize()
+		{
+			lock(this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (WTCommScl_OCX.__WTCommScl_SinkHelper helper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+		}
+		
 		public void Dispose()
 		{
 			Finalize();
@@ -113,6 +136,93 @@ namespace WTCommScl_OCX
 	[ComSourceInterfacesAttribute("WTCommScl_OCX.__WTCommScl\0\0")]
 	public class WTCommSclClass : _WTCommScl, WTCommScl, __WTCommScl_Event
 	{
+		[DispIdAttribute(unchecked((int)0x6803000A))]
+		public virtual extern int CommID
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			set;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030009))]
+		public virtual extern short CommPort
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			set;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030008))]
+		public virtual extern WTCommScl_OCX.WT_NOTIFY_ENUM WtNotification
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			set;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030007))]
+		public virtual extern WTCommScl_OCX.WT_UOM_ENUM NetWtUnits
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			set;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030006))]
+		public virtual extern short ScaleCommEvent
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030005))]
+		public virtual extern short RawWtUnits
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030004))]
+		public virtual extern string RawWt
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030003))]
+		public virtual extern string FormattedWt
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030002))]
+		public virtual extern short ScaleStatus
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030001))]
+		public virtual extern object NetWt
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030000))]
+		public virtual extern short ConnectStatus
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		public virtual extern event WTCommScl_OCX.__WTCommScl_OnScaleCommEventHandler OnScaleComm;
+		
 		[DispIdAttribute(unchecked((int)0xFFFFFDD8))]
 		[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void AboutBox();
@@ -141,6 +251,91 @@ namespace WTCommScl_OCX
 	[TypeLibTypeAttribute(((short)(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)))]
 	public interface _WTCommScl
 	{
+		[DispIdAttribute(unchecked((int)0x6803000A))]
+		int CommID
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			set;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030009))]
+		short CommPort
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			set;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030008))]
+		WTCommScl_OCX.WT_NOTIFY_ENUM WtNotification
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			set;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030007))]
+		WTCommScl_OCX.WT_UOM_ENUM NetWtUnits
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			set;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030006))]
+		short ScaleCommEvent
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030005))]
+		short RawWtUnits
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030004))]
+		string RawWt
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030003))]
+		string FormattedWt
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030002))]
+		short ScaleStatus
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030001))]
+		object NetWt
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
+		[DispIdAttribute(unchecked((int)0x68030000))]
+		short ConnectStatus
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+		
 		[DispIdAttribute(unchecked((int)0xFFFFFDD8))]
 		[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		void AboutBox();
@@ -148,6 +343,12 @@ namespace WTCommScl_OCX
 		[DispIdAttribute(unchecked((int)0x60020BDA))]
 		[MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		short ScaleOpen([In, Out] ref short connectassert);
+	}
+	[ComImportAttribute()]
+	[GuidAttribute("0F9EADEA-9D09-11D3-95C7-525400DAE91F")]
+	[CoClassAttribute(typeof(WTCommScl_OCX.WTCommSclClass))]
+	public interface WTCommScl : WTCommScl_OCX._WTCommScl, WTCommScl_OCX.__WTCommScl_Event
+	{
 	}
 	[ComImportAttribute()]
 	[TypeLibTypeAttribute(((short)(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)))]
@@ -161,4 +362,10 @@ namespace WTCommScl_OCX
 	}
 	[ComVisible(false)]
 	public delegate void __WTCommScl_OnScaleCommEventHandler();
+	[ComEventInterfaceAttribute(typeof(WTCommScl_OCX.__WTCommScl), typeof(WTCommScl_OCX.__WTCommScl_EventProvider))]
+	[ComVisibleAttribute(false)]
+	public interface __WTCommScl_Event
+	{
+		event WTCommScl_OCX.__WTCommScl_OnScaleCommEventHandler OnScaleComm;
+	}
 } // WTCommScl_OCX
