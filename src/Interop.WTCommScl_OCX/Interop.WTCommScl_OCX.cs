@@ -22,7 +22,7 @@ namespace WTCommScl_OCX
 		}
 	} // __WTCommScl_SinkHelper
 
-	internal sealed partial class __WTCommScl_EventProvider : WTCommScl_OCX.__WTCommScl_Event, IDisposable
+	internal sealed class __WTCommScl_EventProvider : WTCommScl_OCX.__WTCommScl_Event, IDisposable
 	{
 		System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 		System.Collections.ArrayList m_aEventSinkHelpers;
@@ -30,11 +30,8 @@ namespace WTCommScl_OCX
 		
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-			Guid CtgGuid;
-			CtgGuid = new Guid(0x0F9EADEE, 0x9D09, 0x11D3, 0x95, 0xC7, 0x52, 0x54, 0x00, 0xDA, 0xE9, 0x1F);
-			m_ConnectionPointContainer.FindConnectionPoint(ref CtgGuid, out pCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pCP;
+			Guid SinkGuid = typeof(WTCommScl_OCX.__WTCommScl).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref SinkGuid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		
@@ -357,7 +354,7 @@ namespace WTCommScl_OCX
 	public interface __WTCommScl
 	{
 		[DispIdAttribute(1)]
-		[MethodImplAttribute(((MethodImplOptions)(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)), MethodCodeType=MethodCodeType.Runtime)]
+		[MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		void OnScaleComm();
 	}
 	[ComVisible(false)]
