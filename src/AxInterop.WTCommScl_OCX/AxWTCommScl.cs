@@ -257,8 +257,7 @@ namespace AxWTCommScl_OCX
 			{
 				throw new AxHost.InvalidActiveXStateException("ScaleOpen", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			System.Int16 ret = ocx.ScaleOpen(ref connectassert);
-			return ret;
+			return ocx.ScaleOpen(ref connectassert);
 		}
 
 		protected override void CreateSink()
@@ -324,8 +323,7 @@ namespace AxWTCommScl_OCX
 		public virtual void OnScaleComm()
 		{
 
-            EventArgs e = new EventArgs();
-            parent.RaiseOnOnScaleComm(parent, e);
+            parent.RaiseOnOnScaleComm(parent, new EventArgs());
 		}
 	}
 }
